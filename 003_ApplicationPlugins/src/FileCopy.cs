@@ -12,7 +12,7 @@ using System.IO;
 using Schedule;
 
 using TaskPluginInterface;
-using TaskPluginInterface.Utilities;
+using PluginAttribute = TaskPluginInterface.PluginAttribute;
 
 #endregion
 
