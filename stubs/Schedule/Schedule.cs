@@ -131,7 +131,7 @@ namespace Schedule
         {
             while (true)
             {
-                TimeSpan left = time == DateTime.MaxValue ? TimeSpan.FromHours(1) : time - DateTime.Now;
+                TimeSpan left = time - DateTime.Now;
                 if (left <= TimeSpan.Zero)
                     return m_Stop.WaitOne(0);
                 if (m_Stop.WaitOne(left < TimeSpan.FromHours(1) ? left : TimeSpan.FromHours(1)))
