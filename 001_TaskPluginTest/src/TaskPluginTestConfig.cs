@@ -31,7 +31,7 @@ namespace TaskPluginTest
   {
     get
     {
-      return this["log4net"];
+      return this["PluginPath"];
     }
   }
  }

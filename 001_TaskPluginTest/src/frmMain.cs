@@ -261,6 +261,7 @@ namespace TaskPluginTest
 
       private void ClearPluginInfo()
       {
+         m_ActivePlugin = null;
          lblName.Text = "";
          lblDescription.Text = "";
          lblExtension.Text = "";

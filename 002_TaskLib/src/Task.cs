@@ -17,7 +17,7 @@ namespace TaskLib
     {
         /// <summary>
         /// Each task owns its own schedule timer, so one plugin's schedule never fires another
-        /// plugin's Execute; the finalizer stops this timer.
+        /// plugin's Execute; Stop and the finalizer stop this timer.
         /// </summary>
         private Schedule.ScheduleTimer m_Timer = new Schedule.ScheduleTimer();
         private ITaskPlugin m_plugin;
@@ -80,6 +80,14 @@ namespace TaskLib
             }
             m_Timer.Start();
             m_Log.DebugFormat(Resources.Msg_Perform_ScheduleTimer, m_plugin.Name);
+        }
+
+        /// <summary>
+        /// Stops the schedule timer, so the plugin is not executed again.
+        /// </summary>
+        public void Stop()
+        {
+            m_Timer.Stop();
         }
 
         /// <summary>

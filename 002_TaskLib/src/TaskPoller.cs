@@ -106,6 +106,7 @@ namespace TaskLib
 
         private void StartTasks()
         {
+            List<Task> tasks = new List<Task>();
             try
             {
                 m_Log.Debug(Resources.Msg_StartTasks_Starting);
@@ -164,6 +165,7 @@ namespace TaskLib
                         Task task = new Task(taskPlugin);
                         m_Log.DebugFormat(Resources.Msg_StartTasks_AddingPluginToWorkQueue, plugin);
                         m_WorkQueue.Add(task);
+                        tasks.Add(task);
                     }
                 }
             }
@@ -172,10 +174,14 @@ namespace TaskLib
                 m_Log.Error(exception.Message, exception);
             }
             // Keeps the scheduler thread alive until Shutdown sets the flag; the plugins
-            // themselves run on their tasks' timers.
+            // themselves run on their tasks' timers, which are stopped then.
             while (!m_StopRequested)
             {
                 Thread.Sleep(200);
+            }
+            foreach (Task task in tasks)
+            {
+                task.Stop();
             }
         }
 
@@ -222,9 +228,7 @@ namespace TaskLib
                                              e.Progress.CurrentTask,
                                              e.Progress.TotalTasks,
                                              e.Message);
-            // The message is formatted already, so braces in the plugin's message text are read as
-            // format items here and can make this call throw.
-            m_Log.DebugFormat(debugMessage);
+            m_Log.Debug(debugMessage);
         }
 
         private void plugin_EventStart(object sender, PluginEventArgs e)
