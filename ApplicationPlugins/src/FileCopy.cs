@@ -237,8 +237,6 @@ namespace ApplicationPlugins
 
 				foreach (string s in fileList)
 				{
-					string.Format("Copying file '{0}'", s);
-
 					sourceFile = new FileInfo(s);
 					destinationFile = Path.Combine(cd.ToDir, sourceFile.Name);
 
