@@ -12,8 +12,8 @@ namespace TaskLib
     using TaskPluginInterface;
 
     /// <summary>
-    /// Monitors a folder for plugin dll's, and executes their Executio
-    /// method at there scheduled time.
+    /// Monitors a folder for plugin dll's, and executes their Execute
+    /// method at their scheduled time.
     /// </summary>
     /// <remarks>Default location of the plugins is a folder called Plugins
     /// located under the current working directory.</remarks>
